@@ -1,0 +1,45 @@
+using UnityEngine;
+using UnityEngine.UI;
+public class MyProfiler : MonoBehaviour
+{
+    float k;
+    float fpsF;
+    public Text fps;
+    public Text maxFps;
+    public Text minFps;
+    float sum;
+    public static float maxFpsF;
+    public static float avarageFps;
+    /// <summary>
+    /// Starts high so the first sampled frame replaces it. These statics outlive scene loads so
+    /// that Result can read them.
+    /// </summary>
+    public static float minFpsF = 1000;
+    float count;
+    void Update ()
+    {
+        count += Time.deltaTime;
+        fpsF = 1 / Time.deltaTime;
+        // Max and min are only sampled after 1.5 seconds. The average below still counts every
+        // frame, including those early ones.
+        if(count>1.5)
+        {
+            
+            if(fpsF>maxFpsF)
+            {
+                maxFpsF = fpsF;
+            }
+            else if(fpsF<minFpsF)
+            {
+                minFpsF = fpsF;
+            }
+            maxFps.text = "MAX: " + string.Format("{0:0.00}", maxFpsF);
+            minFps.text = "MIN: " + string.Format("{0:0.00}", minFpsF);
+        }
+        fps.text = "FPS: " + string.Format("{0:0.00}", fpsF);
+        sum += fpsF;
+        k++;
+        avarageFps = sum / k;
+    }
+	
+}
