@@ -29,7 +29,7 @@ public class MyProfiler : MonoBehaviour
             {
                 maxFpsF = fpsF;
             }
-            else if(fpsF<minFpsF)
+            if(fpsF<minFpsF)
             {
                 minFpsF = fpsF;
             }
