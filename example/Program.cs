@@ -40,7 +40,6 @@ while (!Application.quitRequested)
     }
 }
 
-// The texts shown, then the adverts shown since the last call.
 static void Print(params Text[] texts)
 {
     var shown = texts.Where(text => text.gameObject.activeSelf && text.text != null).Select(text => text.text);
