@@ -16,6 +16,11 @@ public class MyProfiler : MonoBehaviour
     /// </summary>
     public static float minFpsF = 1000;
     float count;
+    void Start()
+    {
+        maxFpsF = 0;
+        minFpsF = 1000;
+    }
     void Update ()
     {
         count += Time.deltaTime;

@@ -7,11 +7,8 @@ public class JobTests
 {
     public JobTests()
     {
-        Advertisement.readyPlacements.Clear();
         Advertisement.shown.Clear();
         SceneManager.requestedScene = null;
-        MyProfiler.maxFpsF = 0;
-        MyProfiler.minFpsF = 1000;
     }
 
     [Fact]
@@ -47,6 +44,7 @@ public class JobTests
     [Fact]
     public void FrameRateMeter()
     {
+        (MyProfiler.maxFpsF, MyProfiler.minFpsF) = (99, 1);
         var profiler = Scene.Benchmark().GetComponent<MyProfiler>();
         foreach (var frame in new[] { 0.5f, 0.5f, 0.5f, 0.05f, 0.02f, 0.025f })
         {
