@@ -71,8 +71,7 @@ public class Result : MonoBehaviour
         yield return new WaitForEndOfFrame();
         if (Advertisement.IsReady("rewardedVideo"))
         {
-            var options = new ShowOptions { };
-            Advertisement.Show("rewardedVideo", options);
+            Advertisement.Show("rewardedVideo", new ShowOptions());
         }
         else
         {

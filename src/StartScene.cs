@@ -19,8 +19,7 @@ public class StartScene : MonoBehaviour
         text.text = "Loading...";
         if (Advertisement.IsReady("rewardedVideo"))
         {
-            var options = new ShowOptions { };
-            Advertisement.Show("rewardedVideo", options);
+            Advertisement.Show("rewardedVideo", new ShowOptions());
         }
         else
         {
