@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 public class MyProfiler : MonoBehaviour
 {
-    float k;
+    float frames;
     float fpsF;
     public Text fps;
     public Text maxFps;
@@ -15,7 +15,7 @@ public class MyProfiler : MonoBehaviour
     /// that Result can read them.
     /// </summary>
     public static float minFpsF = 1000;
-    float count;
+    float elapsed;
     void Start()
     {
         maxFpsF = 0;
@@ -23,11 +23,11 @@ public class MyProfiler : MonoBehaviour
     }
     void Update ()
     {
-        count += Time.deltaTime;
+        elapsed += Time.deltaTime;
         fpsF = 1 / Time.deltaTime;
         // Max and min are only sampled after 1.5 seconds. The average below still counts every
         // frame, including those early ones.
-        if(count>1.5)
+        if(elapsed>1.5)
         {
             
             if(fpsF>maxFpsF)
@@ -43,8 +43,8 @@ public class MyProfiler : MonoBehaviour
         }
         fps.text = "FPS: " + string.Format("{0:0.00}", fpsF);
         sum += fpsF;
-        k++;
-        avarageFps = sum / k;
+        frames++;
+        avarageFps = sum / frames;
     }
 	
 }
